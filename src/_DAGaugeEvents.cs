@@ -1,0 +1,130 @@
+using System.Runtime.InteropServices;
+
+namespace AGAUGELib
+{
+  [ComVisible(false)]
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
+  public delegate void _DAGaugeEvents_ChangeEventHandler();
+  [ComVisible(false)]
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
+  public delegate void _DAGaugeEvents_ClickEventHandler();
+  [ComVisible(false)]
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
+  public delegate void _DAGaugeEvents_DblClickEventHandler();
+  [ComVisible(false)]
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
+  public delegate void _DAGaugeEvents_KeyDownEventHandler(ref short KeyCode, short Shift);
+  [ComVisible(false)]
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
+  public delegate void _DAGaugeEvents_KeyPressEventHandler(ref short KeyAscii);
+  [ComVisible(false)]
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
+  public delegate void _DAGaugeEvents_KeyUpEventHandler(ref short KeyCode, short Shift);
+  [ComVisible(false)]
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
+  public delegate void _DAGaugeEvents_MouseDownEventHandler(short Button, short Shift, [ComAliasName("StdType.OLE_XPOS_PIXELS")] int x, [ComAliasName("StdType.OLE_YPOS_PIXELS")] int y);
+  [ComVisible(false)]
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
+  public delegate void _DAGaugeEvents_MouseMoveEventHandler(short Button, short Shift, [ComAliasName("StdType.OLE_XPOS_PIXELS")] int x, [ComAliasName("StdType.OLE_YPOS_PIXELS")] int y);
+
+  [ClassInterface(ClassInterfaceType.None)]
+  public sealed class _DAGaugeEvents_SinkHelper : _DAGaugeEvents
+  {
+    public int m_dwCookie;
+    public _DAGaugeEvents_TurnEventHandler m_TurnDelegate;
+    public _DAGaugeEvents_MouseUpEventHandler m_MouseUpDelegate;
+    public _DAGaugeEvents_MouseMoveEventHandler m_MouseMoveDelegate;
+    public _DAGaugeEvents_MouseDownEventHandler m_MouseDownDelegate;
+    public _DAGaugeEvents_KeyUpEventHandler m_KeyUpDelegate;
+    public _DAGaugeEvents_KeyPressEventHandler m_KeyPressDelegate;
+    public _DAGaugeEvents_KeyDownEventHandler m_KeyDownDelegate;
+    public _DAGaugeEvents_DblClickEventHandler m_DblClickDelegate;
+    public _DAGaugeEvents_ClickEventHandler m_ClickDelegate;
+    public _DAGaugeEvents_ChangeEventHandler m_ChangeDelegate;
+
+    public void Turn()
+    {
+      if (this.m_TurnDelegate == null)
+        return;
+      this.m_TurnDelegate();
+    }
+
+    public void MouseUp(short a, short b, int c, int d)
+    {
+      if (this.m_MouseUpDelegate == null)
+        return;
+      this.m_MouseUpDelegate((short) a, (short) b, c, d);
+    }
+
+    public void MouseMove(short a, short b, int c, int d)
+    {
+      if (this.m_MouseMoveDelegate == null)
+        return;
+      this.m_MouseMoveDelegate((short) a, (short) b, c, d);
+    }
+
+    public void MouseDown(short a, short b, int c, int d)
+    {
+      if (this.m_MouseDownDelegate == null)
+        return;
+      this.m_MouseDownDelegate((short) a, (short) b, c, d);
+    }
+
+    public void KeyUp(ref short a, short b)
+    {
+      if (this.m_KeyUpDelegate == null)
+        return;
+      this.m_KeyUpDelegate(ref a, (short) b);
+    }
+
+    public void KeyPress(ref short a)
+    {
+      if (this.m_KeyPressDelegate == null)
+        return;
+      this.m_KeyPressDelegate(ref a);
+    }
+
+    public void KeyDown(ref short a, short b)
+    {
+      if (this.m_KeyDownDelegate == null)
+        return;
+      this.m_KeyDownDelegate(ref a, (short) b);
+    }
+
+    public void DblClick()
+    {
+      if (this.m_DblClickDelegate == null)
+        return;
+      this.m_DblClickDelegate();
+    }
+
+    public void Click()
+    {
+      if (this.m_ClickDelegate == null)
+        return;
+      this.m_ClickDelegate();
+    }
+
+    public void Change()
+    {
+      if (this.m_ChangeDelegate == null)
+        return;
+      this.m_ChangeDelegate();
+    }
+
+    internal _DAGaugeEvents_SinkHelper()
+    {
+      this.m_dwCookie = 0;
+      this.m_TurnDelegate = (_DAGaugeEvents_TurnEventHandler) null;
+      this.m_MouseUpDelegate = (_DAGaugeEvents_MouseUpEventHandler) null;
+      this.m_MouseMoveDelegate = (_DAGaugeEvents_MouseMoveEventHandler) null;
+      this.m_MouseDownDelegate = (_DAGaugeEvents_MouseDownEventHandler) null;
+      this.m_KeyUpDelegate = (_DAGaugeEvents_KeyUpEventHandler) null;
+      this.m_KeyPressDelegate = (_DAGaugeEvents_KeyPressEventHandler) null;
+      this.m_KeyDownDelegate = (_DAGaugeEvents_KeyDownEventHandler) null;
+      this.m_DblClickDelegate = (_DAGaugeEvents_DblClickEventHandler) null;
+      this.m_ClickDelegate = (_DAGaugeEvents_ClickEventHandler) null;
+      this.m_ChangeDelegate = (_DAGaugeEvents_ChangeEventHandler) null;
+    }
+  }
+}
