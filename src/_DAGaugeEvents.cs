@@ -3,28 +3,20 @@ using System.Runtime.InteropServices;
 namespace AGAUGELib
 {
   [ComVisible(false)]
-  [TypeLibType(TypeLibTypeFlags.FHidden)]
   public delegate void _DAGaugeEvents_ChangeEventHandler();
   [ComVisible(false)]
-  [TypeLibType(TypeLibTypeFlags.FHidden)]
   public delegate void _DAGaugeEvents_ClickEventHandler();
   [ComVisible(false)]
-  [TypeLibType(TypeLibTypeFlags.FHidden)]
   public delegate void _DAGaugeEvents_DblClickEventHandler();
   [ComVisible(false)]
-  [TypeLibType(TypeLibTypeFlags.FHidden)]
   public delegate void _DAGaugeEvents_KeyDownEventHandler(ref short KeyCode, short Shift);
   [ComVisible(false)]
-  [TypeLibType(TypeLibTypeFlags.FHidden)]
   public delegate void _DAGaugeEvents_KeyPressEventHandler(ref short KeyAscii);
   [ComVisible(false)]
-  [TypeLibType(TypeLibTypeFlags.FHidden)]
   public delegate void _DAGaugeEvents_KeyUpEventHandler(ref short KeyCode, short Shift);
   [ComVisible(false)]
-  [TypeLibType(TypeLibTypeFlags.FHidden)]
   public delegate void _DAGaugeEvents_MouseDownEventHandler(short Button, short Shift, [ComAliasName("StdType.OLE_XPOS_PIXELS")] int x, [ComAliasName("StdType.OLE_YPOS_PIXELS")] int y);
   [ComVisible(false)]
-  [TypeLibType(TypeLibTypeFlags.FHidden)]
   public delegate void _DAGaugeEvents_MouseMoveEventHandler(short Button, short Shift, [ComAliasName("StdType.OLE_XPOS_PIXELS")] int x, [ComAliasName("StdType.OLE_YPOS_PIXELS")] int y);
 
   [ClassInterface(ClassInterfaceType.None)]

@@ -40,4 +40,21 @@ namespace AGAUGELib
     [DispId(2)]
     void Turn();
   }
+
+  [ComEventInterface(typeof (_DAGaugeEvents), typeof (_DAGaugeEvents_EventProvider))]
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
+  [ComVisible(false)]
+  public interface _DAGaugeEvents_Event
+  {
+    event _DAGaugeEvents_ChangeEventHandler Change;
+    event _DAGaugeEvents_ClickEventHandler Click;
+    event _DAGaugeEvents_DblClickEventHandler DblClick;
+    event _DAGaugeEvents_KeyDownEventHandler KeyDown;
+    event _DAGaugeEvents_KeyPressEventHandler KeyPress;
+    event _DAGaugeEvents_KeyUpEventHandler KeyUp;
+    event _DAGaugeEvents_MouseDownEventHandler MouseDown;
+    event _DAGaugeEvents_MouseMoveEventHandler MouseMove;
+    event _DAGaugeEvents_MouseUpEventHandler MouseUp;
+    event _DAGaugeEvents_TurnEventHandler Turn;
+  }
 }

@@ -2,14 +2,12 @@ namespace AGAUGELib {
     
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _DAGaugeEvents_MouseUpEventHandler(
                     short Button, 
                     short Shift, 
                     [System.Runtime.InteropServices.ComAliasNameAttribute("StdType.OLE_XPOS_PIXELS")] int x, 
                     [System.Runtime.InteropServices.ComAliasNameAttribute("StdType.OLE_YPOS_PIXELS")] int y) ;
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _DAGaugeEvents_TurnEventHandler() ;
     
