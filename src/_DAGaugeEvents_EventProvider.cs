@@ -22,7 +22,7 @@ namespace AGAUGELib
         if (this.m_ConnectionPoint == null)
         {
           this.m_aEventSinkHelpers = new ArrayList();
-          Guid riid = new Guid("B2E0C2E9-A543-11CF-BC8C-207402C10627");
+          Guid riid = typeof (_DAGaugeEvents).GUID;
           this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
         }
         _DAGaugeEvents_SinkHelper sinkHelper = new _DAGaugeEvents_SinkHelper();
