@@ -41,46 +41,46 @@ namespace AGAUGELib
       this.m_TurnDelegate();
     }
 
-    public void MouseUp(short a, short b, int c, int d)
+    public void MouseUp(short Button, short Shift, int x, int y)
     {
       if (this.m_MouseUpDelegate == null)
         return;
-      this.m_MouseUpDelegate((short) a, (short) b, c, d);
+      this.m_MouseUpDelegate(Button, Shift, x, y);
     }
 
-    public void MouseMove(short a, short b, int c, int d)
+    public void MouseMove(short Button, short Shift, int x, int y)
     {
       if (this.m_MouseMoveDelegate == null)
         return;
-      this.m_MouseMoveDelegate((short) a, (short) b, c, d);
+      this.m_MouseMoveDelegate(Button, Shift, x, y);
     }
 
-    public void MouseDown(short a, short b, int c, int d)
+    public void MouseDown(short Button, short Shift, int x, int y)
     {
       if (this.m_MouseDownDelegate == null)
         return;
-      this.m_MouseDownDelegate((short) a, (short) b, c, d);
+      this.m_MouseDownDelegate(Button, Shift, x, y);
     }
 
-    public void KeyUp(ref short a, short b)
+    public void KeyUp(ref short KeyCode, short Shift)
     {
       if (this.m_KeyUpDelegate == null)
         return;
-      this.m_KeyUpDelegate(ref a, (short) b);
+      this.m_KeyUpDelegate(ref KeyCode, Shift);
     }
 
-    public void KeyPress(ref short a)
+    public void KeyPress(ref short KeyAscii)
     {
       if (this.m_KeyPressDelegate == null)
         return;
-      this.m_KeyPressDelegate(ref a);
+      this.m_KeyPressDelegate(ref KeyAscii);
     }
 
-    public void KeyDown(ref short a, short b)
+    public void KeyDown(ref short KeyCode, short Shift)
     {
       if (this.m_KeyDownDelegate == null)
         return;
-      this.m_KeyDownDelegate(ref a, (short) b);
+      this.m_KeyDownDelegate(ref KeyCode, Shift);
     }
 
     public void DblClick()
