@@ -107,16 +107,16 @@ namespace AGAUGELib
     internal _DAGaugeEvents_SinkHelper()
     {
       this.m_dwCookie = 0;
-      this.m_TurnDelegate = (_DAGaugeEvents_TurnEventHandler) null;
-      this.m_MouseUpDelegate = (_DAGaugeEvents_MouseUpEventHandler) null;
-      this.m_MouseMoveDelegate = (_DAGaugeEvents_MouseMoveEventHandler) null;
-      this.m_MouseDownDelegate = (_DAGaugeEvents_MouseDownEventHandler) null;
-      this.m_KeyUpDelegate = (_DAGaugeEvents_KeyUpEventHandler) null;
-      this.m_KeyPressDelegate = (_DAGaugeEvents_KeyPressEventHandler) null;
-      this.m_KeyDownDelegate = (_DAGaugeEvents_KeyDownEventHandler) null;
-      this.m_DblClickDelegate = (_DAGaugeEvents_DblClickEventHandler) null;
-      this.m_ClickDelegate = (_DAGaugeEvents_ClickEventHandler) null;
-      this.m_ChangeDelegate = (_DAGaugeEvents_ChangeEventHandler) null;
+      this.m_TurnDelegate = null;
+      this.m_MouseUpDelegate = null;
+      this.m_MouseMoveDelegate = null;
+      this.m_MouseDownDelegate = null;
+      this.m_KeyUpDelegate = null;
+      this.m_KeyPressDelegate = null;
+      this.m_KeyDownDelegate = null;
+      this.m_DblClickDelegate = null;
+      this.m_ClickDelegate = null;
+      this.m_ChangeDelegate = null;
     }
   }
 }
