@@ -23,18 +23,18 @@ gauge.AboutBox();
 Console.WriteLine("Calls the control received: " + string.Join(", ", control.Calls));
 Console.WriteLine("Advised sinks: " + control.SinkCount);
 
-short keyCode = (short) 13;
+short keyCode = 13;
 short keyAscii = (short) 'A';
 control.Fire(sink => sink.Change());
 control.Fire(sink => sink.Click());
 control.Fire(sink => sink.DblClick());
-control.Fire(sink => sink.KeyDown(ref keyCode, (short) 1));
+control.Fire(sink => sink.KeyDown(ref keyCode, 1));
 control.Fire(sink => sink.KeyPress(ref keyAscii));
 Console.WriteLine("Key code back from KeyPress: " + keyAscii + " ('" + (char) keyAscii + "')");
-control.Fire(sink => sink.KeyUp(ref keyCode, (short) 1));
-control.Fire(sink => sink.MouseDown((short) 1, (short) 0, 120, 80));
-control.Fire(sink => sink.MouseMove((short) 1, (short) 0, 125, 70));
-control.Fire(sink => sink.MouseUp((short) 1, (short) 0, 130, 60));
+control.Fire(sink => sink.KeyUp(ref keyCode, 1));
+control.Fire(sink => sink.MouseDown(1, 0, 120, 80));
+control.Fire(sink => sink.MouseMove(1, 0, 125, 70));
+control.Fire(sink => sink.MouseUp(1, 0, 130, 60));
 control.Fire(sink => sink.Turn());
 
 gauge.Turn -= turn;

@@ -27,10 +27,10 @@ namespace AGAUGELib
         }
         _DAGaugeEvents_SinkHelper sinkHelper = new _DAGaugeEvents_SinkHelper();
         int cookie;
-        this.m_ConnectionPoint.Advise((object) sinkHelper, out cookie);
+        this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
         sinkHelper.m_dwCookie = cookie;
         setDelegate(sinkHelper);
-        this.m_aEventSinkHelpers.Add((object) sinkHelper);
+        this.m_aEventSinkHelpers.Add(sinkHelper);
       }
     }
 
@@ -43,9 +43,9 @@ namespace AGAUGELib
         foreach (_DAGaugeEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
         {
           Delegate sinkDelegate = getDelegate(sinkHelper);
-          if (sinkDelegate != null && sinkDelegate.Equals((object) handler))
+          if (sinkDelegate != null && sinkDelegate.Equals(handler))
           {
-            this.m_aEventSinkHelpers.Remove((object) sinkHelper);
+            this.m_aEventSinkHelpers.Remove(sinkHelper);
             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
             return;
           }

@@ -19,7 +19,7 @@ namespace AGAUGELib
     {
       // The runtime's part for a real gauge: its events go to the provider that [ComEventInterface] names.
       Type providerType = typeof (_DAGaugeEvents_Event).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider;
-      this.provider = (_DAGaugeEvents_Event) Activator.CreateInstance(providerType, (object) this);
+      this.provider = (_DAGaugeEvents_Event) Activator.CreateInstance(providerType, this);
     }
 
     public int SinkCount
@@ -51,7 +51,7 @@ namespace AGAUGELib
 
     public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
     {
-      ppCP = riid == typeof (_DAGaugeEvents).GUID ? (IConnectionPoint) this : null;
+      ppCP = riid == typeof (_DAGaugeEvents).GUID ? this : null;
     }
 
     public void Advise(object pUnkSink, out int pdwCookie)

@@ -32,13 +32,13 @@ namespace AGAUGELib
       gauge.Change += () => seen.Add("Change");
       gauge.Turn += () => seen.Add("Turn");
       gauge.MouseDown += (button, shift, x, y) => seen.Add("MouseDown " + button + " " + shift + " " + x + " " + y);
-      gauge.KeyPress += (ref short keyAscii) => { seen.Add("KeyPress " + keyAscii); keyAscii = (short) 66; };
+      gauge.KeyPress += (ref short keyAscii) => { seen.Add("KeyPress " + keyAscii); keyAscii = 66; };
       Assert.Equal(4, control.SinkCount);
 
-      short key = (short) 65;
+      short key = 65;
       control.Fire(sink => sink.Change());
       control.Fire(sink => sink.Turn());
-      control.Fire(sink => sink.MouseDown((short) 1, (short) 2, 30, 40));
+      control.Fire(sink => sink.MouseDown(1, 2, 30, 40));
       control.Fire(sink => sink.KeyPress(ref key));
       control.Fire(sink => sink.Click());
 
