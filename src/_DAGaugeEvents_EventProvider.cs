@@ -26,9 +26,7 @@ namespace AGAUGELib
           this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
         }
         _DAGaugeEvents_SinkHelper sinkHelper = new _DAGaugeEvents_SinkHelper();
-        int cookie;
-        this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-        sinkHelper.m_dwCookie = cookie;
+        this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
         setDelegate(sinkHelper);
         this.m_aEventSinkHelpers.Add(sinkHelper);
       }
